@@ -76,6 +76,12 @@ public class Player : PlayerHealth
             
             GetComponent<Rigidbody2D>().velocity = new Vector2(moveVelocity, GetComponent<Rigidbody2D>().velocity.y);
 
+            //player fires a ninja star from firePoint by pressing space
+            if (Input.GetKeyDown(KeyCode.Space))
+            {
+                Instantiate(ninjaStar, firePoint.position, firePoint.rotation);
+            }
+
             //change scale of sprite as it moves left or right
             if (GetComponent<Rigidbody2D>().velocity.x > 0)
             {

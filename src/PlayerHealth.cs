@@ -79,7 +79,7 @@ public class PlayerHealth : MonoBehaviour
         
         healthBar.value = curHealth;
         healthBarValue = healthBar.value;
-        asleep = true;
+        asleep = false;
 
     }
 

@@ -20,7 +20,7 @@ public class SanityBar : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Lowers curHealth by one every frame, so it reaches 0/10 after ten frames.
+        // Raises curHealth by one every frame, up to maxHealth.
         AddjustCurrentHealth(1);
     }
 
@@ -34,11 +34,11 @@ public class SanityBar : MonoBehaviour
     }
 
     /// <summary>
-    /// A positive adj lowers health here.
+    /// Keeps curHealth within 0 to maxHealth, as PlayerHealth does.
     /// </summary>
     public void AddjustCurrentHealth(int adj)
     {
-        curHealth -= adj;
+        curHealth += adj;
 
         if (curHealth < 0)
         {

@@ -4,7 +4,7 @@ using UnityEngine.UI;
 public class StartMainGame : MonoBehaviour
 {
     private GameObject player;
-    private Text bottomText;
+    public Text bottomText;
     private bool gate;
 
     // Start is called before the first frame update
@@ -20,7 +20,7 @@ public class StartMainGame : MonoBehaviour
         // sanity 20 and logic 0.
         if (Input.GetKeyDown(KeyCode.M))
                 {
-                    PlayerStatsClass newUser = new PlayerStatsClass(true, 10, 20, 0);
+                    PlayerStatsClass newUser = new PlayerStatsClass(false, 10, 20, 0);
                     // The same reply is used for both keys.
                     bottomText.text = "Thank you! Now is the time that normally I should ask for your name; however, " +
                         "since I'm too tired for this, you'll just be John Smith. ";
@@ -29,7 +29,7 @@ public class StartMainGame : MonoBehaviour
         }
                 if (Input.GetKeyDown(KeyCode.F))
                 {
-                    PlayerStatsClass newUser = new PlayerStatsClass(false, 10, 20, 0);
+                    PlayerStatsClass newUser = new PlayerStatsClass(true, 10, 20, 0);
                     bottomText.text = "Thank you! Now is the time that normally I should ask for your name; however, " +
                         "since I'm too tired for this, you'll just be John Smith.";
                     gate = true;

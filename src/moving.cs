@@ -14,8 +14,8 @@ public class moving : MonoBehaviour
     void Update()
     {
         
-        // GetKeyDown fires once per press, so each press moves about 0.016 units at 60 fps.
-        if (Input.GetKeyDown(KeyCode.LeftArrow)) {
+        // Moves go left while Left arrow is held.
+        if (Input.GetKey(KeyCode.LeftArrow)) {
             go.transform.Translate(-1f* Time.deltaTime * speed, 0f, 0f);
         }
     }
