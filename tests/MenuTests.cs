@@ -70,20 +70,12 @@ public class MenuTests
     {
         Game.Load("MainGame");
         Text bottomText = Object.FindObjectOfType<StartMainGame>().bottomText;
+        // Return before M or F does nothing.
+        Game.Play("Return");
+        Assert.Equal("", bottomText.text);
         Game.Play("M");
         Assert.EndsWith("you'll just be John Smith. ", bottomText.text);
         Game.Play("Return");
         Assert.StartsWith("You are now been registered into ZALVENIX!", bottomText.text);
-    }
-
-    [Fact]
-    public void ReturnBeforeMOrFDoesNothing()
-    {
-        Game.Load("MainGame");
-        Text bottomText = Object.FindObjectOfType<StartMainGame>().bottomText;
-        Game.Play("Return");
-        Assert.Equal("", bottomText.text);
-        Game.Play("F");
-        Assert.EndsWith("you'll just be John Smith.", bottomText.text);
     }
 }

@@ -13,7 +13,7 @@ namespace UnityEngine
         /// </summary>
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
-            GameObject source = original as GameObject ?? ((Component)(Object)original).gameObject;
+            GameObject source = original as GameObject ?? (original as Component).gameObject;
             var clone = new GameObject(source.name + "(Clone)") { tag = source.tag };
             foreach (Component component in source.components)
             {
@@ -30,9 +30,9 @@ namespace UnityEngine
             clone.transform.rotation = rotation;
             if (original is GameObject)
             {
-                return (T)(Object)clone;
+                return clone as T;
             }
-            return (T)(Object)clone.components[source.components.IndexOf((Component)(Object)original)];
+            return clone.components[source.components.IndexOf(original as Component)] as T;
         }
 
         // Carried out at the end of the frame.
