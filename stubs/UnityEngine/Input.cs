@@ -53,7 +53,7 @@ namespace UnityEngine
 
     public static class Time
     {
-        // Seconds since the game started, at the start of this frame.
+        // Seconds since the game started, this frame included.
         public static float time { get; internal set; }
         public static float deltaTime { get; internal set; }
     }
