@@ -18,6 +18,7 @@ public class PlayerHealth : MonoBehaviour
     public Slider healthBar;
     public float healthBarValue;
     public bool doOnce;
+    public bool mealOpened;
     public static bool asleep;
 
     public static bool spendBlocks;
@@ -36,19 +37,26 @@ public class PlayerHealth : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // This holds for the whole 6 and 12 hour, AM or PM, so the per-period lock is cleared
-        // every frame of those hours.
-        if ((MeasureTime.currTime == 6) || (MeasureTime.currTime == 12))
+        // A meal period opens once, on the first frame of the 6 and 12 hour, AM or PM.
+        if (((MeasureTime.currTime == 6) || (MeasureTime.currTime == 12)) && (!mealOpened))
         {
             spentBlocks = false;
             FoodText.displayError = false;
             FoodText.displayGood = true;
+            mealOpened = true;
+        }
+        else if ((MeasureTime.currTime != 6) && (MeasureTime.currTime != 12))
+        {
+            mealOpened = false;
         }
 
         //subtract 5 health if player didn't sleep at 12 AM
-        if (((MeasureTime.currTime == 12) && (MeasureTime.timeOfDay.Equals("AM")) && (!doOnce)) && (!asleep))
+        if ((MeasureTime.currTime == 12) && (MeasureTime.timeOfDay.Equals("AM")) && (!doOnce))
         {
-            AddjustCurrentHealth(-5);
+            if (!asleep)
+            {
+                AddjustCurrentHealth(-5);
+            }
             doOnce = true;
         }
         else if (!MeasureTime.timeOfDay.Equals("AM"))
@@ -74,7 +82,7 @@ public class PlayerHealth : MonoBehaviour
         //check for loss conditions
         if (MeasureTime.daysPassed >= 5)
         {
-            curHealth = curHealth - mealBlocks;
+            AddjustCurrentHealth(-mealBlocks);
         }
         
         healthBar.value = curHealth;

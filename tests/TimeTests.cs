@@ -58,6 +58,8 @@ public class TimeTests
         MeasureTime.daysPassed = 5;
         Game.Play("1");
         Assert.Equal(20 - 12, PlayerHealth.curHealth);
+        Game.Play("1");
+        Assert.Equal("0/20", Object.FindObjectOfType<HealthValues>().text.text);
     }
 
     [Fact]
@@ -88,11 +90,15 @@ public class TimeTests
     {
         Game.Load("MainGame");
         Text message = Object.FindObjectOfType<FoodText>().GetComponent<Text>();
-        Game.PlayUntil(1, "PM");
+        // Noon opens a meal period that lasts past the noon hour.
         Game.Play("W 40");
         Game.Play("S 20");
         Game.Play("W 20");
         Assert.Equal("You have already spent a block. Please come back later.", message.text);
+        Assert.Equal(11, PlayerHealth.mealBlocks);
+        Game.Play("S 20");
+        Game.PlayUntil(1, "PM");
+        Game.Play("W 20");
         Assert.Equal(11, PlayerHealth.mealBlocks);
         Game.Play("S 20");
         Game.PlayUntil(6, "PM");
@@ -111,6 +117,17 @@ public class TimeTests
         Game.Play("S 50");
         Assert.Equal(20, PlayerHealth.curHealth);
         Assert.Equal("8:00 AM", Object.FindObjectOfType<MeasureTime>().GetComponent<Text>().text);
+    }
+
+    [Fact]
+    public void SleepingIntoMidnightSparesThePenalty()
+    {
+        Game.Load("MainGame");
+        Game.PlayUntil(4, "PM");
+        Game.Play("S 50");
+        Game.Play("2");
+        Assert.Equal("12:00 AM", Object.FindObjectOfType<MeasureTime>().GetComponent<Text>().text);
+        Assert.Equal(20, PlayerHealth.curHealth);
     }
 
     [Fact]
