@@ -38,14 +38,17 @@ public class PlayerHealth : MonoBehaviour
     void Update()
     {
         // A meal period opens once, on the first frame of the 6 and 12 hour, AM or PM.
-        if (((MeasureTime.currTime == 6) || (MeasureTime.currTime == 12)) && (!mealOpened))
+        if ((MeasureTime.currTime == 6) || (MeasureTime.currTime == 12))
         {
-            spentBlocks = false;
-            FoodText.displayError = false;
-            FoodText.displayGood = true;
-            mealOpened = true;
+            if (!mealOpened)
+            {
+                spentBlocks = false;
+                FoodText.displayError = false;
+                FoodText.displayGood = true;
+                mealOpened = true;
+            }
         }
-        else if ((MeasureTime.currTime != 6) && (MeasureTime.currTime != 12))
+        else
         {
             mealOpened = false;
         }
