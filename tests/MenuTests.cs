@@ -2,7 +2,7 @@ using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs 1 to 3: the main menu, the acceptance letter and registration.
+// The main menu, the acceptance letter and registration.
 public class MenuTests
 {
     [Fact]

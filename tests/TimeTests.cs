@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs 6 to 10: the clock, health, the food stop, the bed and the therapy dog.
+// The clock, health, the food stop, the bed and the therapy dog.
 public class TimeTests
 {
     [Fact]

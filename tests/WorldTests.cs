@@ -3,7 +3,7 @@ using UnityEngine;
 using Xunit;
 using Object = UnityEngine.Object;
 
-// Jobs 4, 5 and 11 to 13: walking and the camera, traffic, the ninja star, the sanity bar and the nudge.
+// Walking and the camera, traffic, the ninja star, the sanity bar and the nudge.
 public class WorldTests
 {
     [Fact]
