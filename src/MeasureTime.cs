@@ -27,7 +27,6 @@ public class MeasureTime : MonoBehaviour
     {
         timePast = timePast + Time.deltaTime;
 
-        // One in-game hour passes every five real seconds.
         if (timePast >= 5f)//1 hour passes every 5 seconds
         {
             updateTime(1);
