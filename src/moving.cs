@@ -14,7 +14,7 @@ public class moving : MonoBehaviour
     void Update()
     {
         
-        // Moves go left while Left arrow is held.
+        // Moves go left while the Left arrow is held.
         if (Input.GetKey(KeyCode.LeftArrow)) {
             go.transform.Translate(-1f* Time.deltaTime * speed, 0f, 0f);
         }
