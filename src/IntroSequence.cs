@@ -162,9 +162,9 @@ public class IntroSequence : MonoBehaviour
 
         }
     }
-    IEnumerable ExecuteAfterTime(float n)
+    IEnumerable ExecuteAfterTime(float seconds)
     {
-        yield return new WaitForSeconds(n);
+        yield return new WaitForSeconds(seconds);
         SceneManager.LoadScene("MainGame");
     }
 }

@@ -35,16 +35,16 @@ public class MeasureTime : MonoBehaviour
     }
 
     /// <summary>
-    /// Advances the clock by s hours and flips AM/PM when twelve is crossed. A day is counted only
+    /// Advances the clock by hours and flips AM/PM when twelve is crossed. A day is counted only
     /// on the PM to AM flip.
     /// </summary>
-    public static void updateTime(int s)
+    public static void updateTime(int hours)
     {
         initTime = currTime;
-        currTime += s;
+        currTime += hours;
 
-        // Example: from 10 with s = 8, 18 % 12 = 6 and 10 % 12 = 10. The difference is -4, so the
-        // half flips, and 18 then wraps to 6.
+        // Example: from 10 with hours = 8, 18 % 12 = 6 and 10 % 12 = 10. The difference is -4, so
+        // the half flips, and 18 then wraps to 6.
         if ((currTime % 12) - (initTime%12) < 0)
         {
             if(timeOfDay.Equals("AM"))
